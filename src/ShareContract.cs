@@ -59,8 +59,7 @@ namespace NewsDark.Common
             _handler = new TypedEventHandler<DataTransferManager, DataRequestedEventArgs>(this.ShareLinkHandler);
             // The handler must be attached before ShowShareUI, because the pane raises
             // DataRequested to obtain its content.
-            DataTransferManager dataTransferManager = DataTransferManager.GetForCurrentView();
-            dataTransferManager.DataRequested += _handler;
+            DataTransferManager.GetForCurrentView().DataRequested += _handler;
 
             //
             // Kick off the sharing process
